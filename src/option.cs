@@ -1,0 +1,40 @@
+namespace HttpFs;
+
+using System;
+using System.Diagnostics;
+using Microsoft.FSharp.Core;
+
+[AutoOpen]
+[CompilationMapping(SourceConstructFlags.Module)]
+internal static partial class Prelude {
+  [CompilationMapping(SourceConstructFlags.Module)]
+  internal static class Option {
+
+    [Serializable]
+    internal sealed partial class Combiner<a> : OptimizedClosures.FSharpFunc<a,a,a> {
+      [DebuggerNonUserCode]
+      internal Combiner() {
+      }
+    }
+
+    [Serializable]
+    internal sealed partial class DefaultFolder<a> : FSharpFunc<FSharpOption<a>,a> {
+      /// <summary>
+      /// The value returned when the input option is None; it is also the starting value passed to
+      /// folder.
+      /// </summary>
+      public a def;
+
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<a,FSharpFunc<a,a>> folder;
+
+      [DebuggerNonUserCode]
+      internal DefaultFolder(
+        a def,
+        FSharpFunc<a,FSharpFunc<a,a>> folder) {
+        this.def = def;
+        this.folder = folder;
+      }
+    }
+  }
+}
