@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using Microsoft.FSharp.Core;
 
 namespace HttpFs
@@ -9,6 +10,26 @@ namespace HttpFs
   {
     public abstract partial class RequestHeader : IEquatable<RequestHeader>, IStructuralEquatable, IComparable<RequestHeader>, IComparable, IStructuralComparable
     {
+      internal readonly int _tag;
+      internal RequestHeader(int _tag)
+      {
+        this._tag = _tag;
+      }
+      public int Tag
+      {
+        get
+        {
+          return this._tag;
+        }
+      }
+      public int CompareTo(RequestHeader obj)
+      {
+        return this.CompareTo((object) obj, LanguagePrimitives.GenericComparer);
+      }
+      public int CompareTo(object obj)
+      {
+        return this.CompareTo(obj, LanguagePrimitives.GenericComparer);
+      }
       /// <summary>
       /// Orders headers first by case, in the declared case order, and then by payload. Custom
       /// compares its first field and then its second. All string payloads compare ordinally, so
@@ -238,6 +259,14 @@ namespace HttpFs
       {
         return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
+      public bool Equals(RequestHeader obj)
+      {
+        return this.Equals((object) obj, LanguagePrimitives.GenericEqualityComparer);
+      }
+      public sealed override bool Equals(object obj)
+      {
+        return this.Equals(obj, LanguagePrimitives.GenericEqualityComparer);
+      }
       /// <summary>
       /// Structural equality: the same case with equal payloads. String payloads are compared
       /// ordinally, with null equal only to null. Custom needs both fields equal.
@@ -293,6 +322,46 @@ namespace HttpFs
         return obj == null;
       }
       /// <summary>
+      /// The header's standard name and its payload as header text. Dates are RFC 1123 dates in
+      /// GMT; Custom gives its own name and value.
+      /// </summary>
+      public Tuple<string, string> KeyValue
+      {
+        get
+        {
+          return this.Tag switch
+          {
+            0 => Tuple.Create("Accept", ((Client.RequestHeader.Accept) this).item),
+            1 => Tuple.Create("Accept-Charset", ((Client.RequestHeader.AcceptCharset) this).item),
+            2 => Tuple.Create("Accept-Datetime", ((Client.RequestHeader.AcceptDatetime) this).item),
+            3 => Tuple.Create("Accept-Language", ((Client.RequestHeader.AcceptLanguage) this).item),
+            4 => Tuple.Create("Authorization", ((Client.RequestHeader.Authorization) this).item),
+            5 => Tuple.Create("Connection", ((Client.RequestHeader.Connection) this).item),
+            6 => Tuple.Create("Content-MD5", ((Client.RequestHeader.ContentMD5) this).item),
+            7 => Tuple.Create("Content-Type", ((Client.RequestHeader.ContentType) this).item.ToString()),
+            8 => Tuple.Create("Content-Encoding", ((Client.RequestHeader.ContentEncoding) this).item),
+            9 => Tuple.Create("Date", ((Client.RequestHeader.Date) this).item.ToUniversalTime().ToString("R", CultureInfo.InvariantCulture)),
+            10 => Tuple.Create("Expect", ((Client.RequestHeader.Expect) this).item.ToString(CultureInfo.InvariantCulture)),
+            11 => Tuple.Create("From", ((Client.RequestHeader.From) this).item),
+            12 => Tuple.Create("If-Match", ((Client.RequestHeader.IfMatch) this).item),
+            13 => Tuple.Create("If-Modified-Since", ((Client.RequestHeader.IfModifiedSince) this).item.ToUniversalTime().ToString("R", CultureInfo.InvariantCulture)),
+            14 => Tuple.Create("If-None-Match", ((Client.RequestHeader.IfNoneMatch) this).item),
+            15 => Tuple.Create("If-Range", ((Client.RequestHeader.IfRange) this).item),
+            16 => Tuple.Create("Max-Forwards", ((Client.RequestHeader.MaxForwards) this).item.ToString(CultureInfo.InvariantCulture)),
+            17 => Tuple.Create("Origin", ((Client.RequestHeader.Origin) this).item),
+            18 => Tuple.Create("Pragma", ((Client.RequestHeader.Pragma) this).item),
+            19 => Tuple.Create("Proxy-Authorization", ((Client.RequestHeader.ProxyAuthorization) this).item),
+            20 => Tuple.Create("Range", string.Format(CultureInfo.InvariantCulture, "bytes={0}-{1}", ((Client.RequestHeader.Range) this).item.first, ((Client.RequestHeader.Range) this).item.last)),
+            21 => Tuple.Create("Referer", ((Client.RequestHeader.Referer) this).item),
+            22 => Tuple.Create("Upgrade", ((Client.RequestHeader.Upgrade) this).item),
+            23 => Tuple.Create("User-Agent", ((Client.RequestHeader.UserAgent) this).item),
+            24 => Tuple.Create("Via", ((Client.RequestHeader.Via) this).item),
+            25 => Tuple.Create("Warning", ((Client.RequestHeader.Warning) this).item),
+            _ => Tuple.Create(((Client.RequestHeader.Custom) this).item1, ((Client.RequestHeader.Custom) this).item2),
+          };
+        }
+      }
+      /// <summary>
       /// The header name is the first element of KeyValue. Two headers of the same case with
       /// different payloads share a Key but are not Equal.
       /// </summary>
@@ -303,6 +372,285 @@ namespace HttpFs
           RequestHeader requestHeader = this;
           return requestHeader.KeyValue.Item1;
         }
+      }
+      public sealed class Accept : RequestHeader
+      {
+        internal readonly string item;
+        public Accept(string item) : base(0)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class AcceptCharset : RequestHeader
+      {
+        internal readonly string item;
+        public AcceptCharset(string item) : base(1)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class AcceptDatetime : RequestHeader
+      {
+        internal readonly string item;
+        public AcceptDatetime(string item) : base(2)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class AcceptLanguage : RequestHeader
+      {
+        internal readonly string item;
+        public AcceptLanguage(string item) : base(3)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Authorization : RequestHeader
+      {
+        internal readonly string item;
+        public Authorization(string item) : base(4)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Connection : RequestHeader
+      {
+        internal readonly string item;
+        public Connection(string item) : base(5)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class ContentMD5 : RequestHeader
+      {
+        internal readonly string item;
+        public ContentMD5(string item) : base(6)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class ContentType : RequestHeader
+      {
+        internal readonly Client.ContentType item;
+        public ContentType(Client.ContentType item) : base(7)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class ContentEncoding : RequestHeader
+      {
+        internal readonly string item;
+        public ContentEncoding(string item) : base(8)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Date : RequestHeader
+      {
+        internal readonly DateTime item;
+        public Date(DateTime item) : base(9)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Expect : RequestHeader
+      {
+        internal readonly int item;
+        public Expect(int item) : base(10)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class From : RequestHeader
+      {
+        internal readonly string item;
+        public From(string item) : base(11)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class IfMatch : RequestHeader
+      {
+        internal readonly string item;
+        public IfMatch(string item) : base(12)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class IfModifiedSince : RequestHeader
+      {
+        internal readonly DateTime item;
+        public IfModifiedSince(DateTime item) : base(13)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class IfNoneMatch : RequestHeader
+      {
+        internal readonly string item;
+        public IfNoneMatch(string item) : base(14)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class IfRange : RequestHeader
+      {
+        internal readonly string item;
+        public IfRange(string item) : base(15)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class MaxForwards : RequestHeader
+      {
+        internal readonly int item;
+        public MaxForwards(int item) : base(16)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Origin : RequestHeader
+      {
+        internal readonly string item;
+        public Origin(string item) : base(17)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Pragma : RequestHeader
+      {
+        internal readonly string item;
+        public Pragma(string item) : base(18)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class ProxyAuthorization : RequestHeader
+      {
+        internal readonly string item;
+        public ProxyAuthorization(string item) : base(19)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Range : RequestHeader
+      {
+        internal readonly Client.ByteRange item;
+        public Range(Client.ByteRange item) : base(20)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Referer : RequestHeader
+      {
+        internal readonly string item;
+        public Referer(string item) : base(21)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Upgrade : RequestHeader
+      {
+        internal readonly string item;
+        public Upgrade(string item) : base(22)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class UserAgent : RequestHeader
+      {
+        internal readonly string item;
+        public UserAgent(string item) : base(23)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Via : RequestHeader
+      {
+        internal readonly string item;
+        public Via(string item) : base(24)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Warning : RequestHeader
+      {
+        internal readonly string item;
+        public Warning(string item) : base(25)
+        {
+          this.item = item;
+        }
+      }
+      public sealed class Custom : RequestHeader
+      {
+        internal readonly string item1;
+        internal readonly string item2;
+        public Custom(string item1, string item2) : base(26)
+        {
+          this.item1 = item1;
+          this.item2 = item2;
+        }
+      }
+    }
+    /// <summary>
+    /// A media type and its subtype, as in text/html. Ordered and compared ordinally, by type and
+    /// then by subtype.
+    /// </summary>
+    public sealed class ContentType : IComparable
+    {
+      internal readonly string type;
+      internal readonly string subtype;
+      public ContentType(string type, string subtype)
+      {
+        this.type = type;
+        this.subtype = subtype;
+      }
+      public override string ToString()
+      {
+        return this.type + "/" + this.subtype;
+      }
+      public int CompareTo(object obj)
+      {
+        Client.ContentType contentType = (Client.ContentType) obj;
+        int num = string.CompareOrdinal(this.type, contentType.type);
+        return num != 0 ? num : string.CompareOrdinal(this.subtype, contentType.subtype);
+      }
+      public override bool Equals(object obj)
+      {
+        Client.ContentType contentType = obj as Client.ContentType;
+        return (object) contentType != null && string.Equals(this.type, contentType.type) && string.Equals(this.subtype, contentType.subtype);
+      }
+      public override int GetHashCode()
+      {
+        return HashCode.Combine(this.type, this.subtype);
+      }
+    }
+    /// <summary>
+    /// The first and the last byte position of a range, both inclusive. Ordered by first, then
+    /// by last.
+    /// </summary>
+    public sealed class ByteRange : IStructuralEquatable, IStructuralComparable
+    {
+      internal readonly long first;
+      internal readonly long last;
+      public ByteRange(long first, long last)
+      {
+        this.first = first;
+        this.last = last;
+      }
+      public int CompareTo(object obj, IComparer comp)
+      {
+        Client.ByteRange byteRange = (Client.ByteRange) obj;
+        return this.first != byteRange.first ? this.first.CompareTo(byteRange.first) : this.last.CompareTo(byteRange.last);
+      }
+      public bool Equals(object obj, IEqualityComparer comp)
+      {
+        Client.ByteRange byteRange = obj as Client.ByteRange;
+        return (object) byteRange != null && this.first == byteRange.first && this.last == byteRange.last;
+      }
+      public int GetHashCode(IEqualityComparer comp)
+      {
+        return HashCode.Combine(this.first, this.last);
       }
     }
   }

@@ -15,6 +15,11 @@ internal static partial class Prelude {
       [DebuggerNonUserCode]
       internal Combiner() {
       }
+
+      /// <summary>Returns its second argument: the value inside the option.</summary>
+      public override a Invoke(a def, a value) {
+        return value;
+      }
     }
 
     [Serializable]
@@ -35,6 +40,17 @@ internal static partial class Prelude {
         this.def = def;
         this.folder = folder;
       }
+
+      public override a Invoke(FSharpOption<a> option) {
+        return OptionModule.Fold<a,a>(this.folder, this.def, option);
+      }
+    }
+
+    /// <summary>
+    /// A function from an option to its value, or to def when the option is None.
+    /// </summary>
+    internal static FSharpFunc<FSharpOption<a>,a> orDefault<a>(a def) {
+      return new DefaultFolder<a>(def, new Combiner<a>());
     }
   }
 }
