@@ -369,8 +369,7 @@ namespace HttpFs
       {
         get
         {
-          RequestHeader requestHeader = this;
-          return requestHeader.KeyValue.Item1;
+          return this.KeyValue.Item1;
         }
       }
       public sealed class Accept : RequestHeader
