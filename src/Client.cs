@@ -24,7 +24,7 @@ namespace HttpFs
       }
       public int CompareTo(RequestHeader obj)
       {
-        return this.CompareTo((object) obj, LanguagePrimitives.GenericComparer);
+        return this.CompareTo(obj, LanguagePrimitives.GenericComparer);
       }
       public int CompareTo(object obj)
       {
@@ -45,7 +45,7 @@ namespace HttpFs
           if ((object) request_header != null)
           {
             int tag = this._tag;
-            int tag1 = ((RequestHeader) request_header)._tag;
+            int tag1 = request_header._tag;
             // Only the sign of the tag difference matters. For example, Accept (0) against Warning
             // (25) gives -25, so Accept sorts first. Payloads are only read once the tags match,
             // so each pair of casts targets the same case.
@@ -71,7 +71,7 @@ namespace HttpFs
               17 => string.CompareOrdinal(((Client.RequestHeader.Origin) this).item, ((Client.RequestHeader.Origin) (object) request_header).item),
               18 => string.CompareOrdinal(((Client.RequestHeader.Pragma) this).item, ((Client.RequestHeader.Pragma) (object) request_header).item),
               19 => string.CompareOrdinal(((Client.RequestHeader.ProxyAuthorization) this).item, ((Client.RequestHeader.ProxyAuthorization) (object) request_header).item),
-              20 => ((Client.RequestHeader.Range) this).item.CompareTo((object) ((Client.RequestHeader.Range) (object) request_header).item, comp),
+              20 => ((Client.RequestHeader.Range) this).item.CompareTo(((Client.RequestHeader.Range) (object) request_header).item, comp),
               21 => string.CompareOrdinal(((Client.RequestHeader.Referer) this).item, ((Client.RequestHeader.Referer) (object) request_header).item),
               22 => string.CompareOrdinal(((Client.RequestHeader.Upgrade) this).item, ((Client.RequestHeader.Upgrade) (object) request_header).item),
               23 => string.CompareOrdinal(((Client.RequestHeader.UserAgent) this).item, ((Client.RequestHeader.UserAgent) (object) request_header).item),
@@ -261,7 +261,7 @@ namespace HttpFs
       }
       public bool Equals(RequestHeader obj)
       {
-        return this.Equals((object) obj, LanguagePrimitives.GenericEqualityComparer);
+        return this.Equals(obj, LanguagePrimitives.GenericEqualityComparer);
       }
       public sealed override bool Equals(object obj)
       {
@@ -306,7 +306,7 @@ namespace HttpFs
               17 => string.Equals(((Client.RequestHeader.Origin) this).item, ((Client.RequestHeader.Origin) (object) request_header).item),
               18 => string.Equals(((Client.RequestHeader.Pragma) this).item, ((Client.RequestHeader.Pragma) (object) request_header).item),
               19 => string.Equals(((Client.RequestHeader.ProxyAuthorization) this).item, ((Client.RequestHeader.ProxyAuthorization) (object) request_header).item),
-              20 => ((Client.RequestHeader.Range) this).item.Equals((object) ((Client.RequestHeader.Range) (object) request_header).item, comp),
+              20 => ((Client.RequestHeader.Range) this).item.Equals(((Client.RequestHeader.Range) (object) request_header).item, comp),
               21 => string.Equals(((Client.RequestHeader.Referer) this).item, ((Client.RequestHeader.Referer) (object) request_header).item),
               22 => string.Equals(((Client.RequestHeader.Upgrade) this).item, ((Client.RequestHeader.Upgrade) (object) request_header).item),
               23 => string.Equals(((Client.RequestHeader.UserAgent) this).item, ((Client.RequestHeader.UserAgent) (object) request_header).item),
